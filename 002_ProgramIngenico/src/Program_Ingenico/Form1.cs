@@ -83,6 +83,7 @@ namespace Ingenico
             data = HexToByte(txt);
 
             port.Write(data, 0, data.Length);
+            Thread.Sleep(1000 * 9);
             int bytes = port.BytesToRead;
 
             byte[] inData = new byte[bytes];
@@ -131,6 +132,7 @@ namespace Ingenico
 
             
 
+            Thread.Sleep(1000);
             string DatosLeidos = port.ReadExisting();
             
             txtRespuesta3.Text = DatosLeidos;
@@ -155,6 +157,7 @@ namespace Ingenico
 
             port.Write(data, 0, data.Length);
 
+            Thread.Sleep(1000);
             int bytes = port.BytesToRead;
 
             byte[] inData = new byte[bytes];
@@ -200,6 +203,7 @@ namespace Ingenico
 
             port.Write(data, 0, data.Length);
 
+            Thread.Sleep(1000);
             int bytes = port.BytesToRead;
 
             byte[] inData = new byte[bytes];
@@ -235,7 +239,7 @@ namespace Ingenico
 
         private void btntlv_Click(object sender, EventArgs e)
         {
-            SerialPort port = new SerialPort(txtPort.Text, 11500, Parity.None, 8, StopBits.One);
+            SerialPort port = new SerialPort(txtPort.Text, 19200, Parity.None, 8, StopBits.One);
             port.Open();
 
             byte[] data = null;
@@ -244,6 +248,7 @@ namespace Ingenico
 
             port.Write(data, 0, data.Length);
 
+            Thread.Sleep(1000);
             int bytes = port.BytesToRead;
             
             byte[] inData = new byte[bytes];
@@ -358,6 +363,7 @@ namespace Ingenico
         private void btnlongitud_Click(object sender, EventArgs e)
         {
             string Cadena = GetStringFromHex(txtLongitud.Text);
+            txtrespuestaLogitud.Text = SepararCadena(new StringBuilder(Cadena.Length.ToString("X4")));
 
         }
 
