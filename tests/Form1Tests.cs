@@ -43,6 +43,14 @@ namespace Ingenico.Tests
             return Caja(respuesta).Text;
         }
 
+        // A box that is not a whole hex frame, or an amount without its cents, fails and leaves the port closed.
+        private void Falla(string boton, string caja, string texto)
+        {
+            Caja(caja).Text = texto;
+            Assert.Throws<ArgumentOutOfRangeException>(() => Campo<Button>(boton).PerformClick());
+            Assert.False(pad.Abierto());
+        }
+
         // The data bytes of a spaced hex frame: what stands between its length field and its ETX.
         private static string Datos(string trama)
         {
@@ -53,18 +61,24 @@ namespace Ingenico.Tests
         public void EnviarConfiguracion()
         {
             Assert.Equal("06 02 43 46 30 00 01 00 03 37", Clic("btnConfiguración", "txtRespuesta1"));
+            Assert.True(pad.SinRespuesta(() => Clic("btnConfiguración", "txtRespuesta1")));
+            Falla("btnConfiguración", "txtConfiguracion", "02 4");
         }
 
         [Fact]
         public void EnviarConfiguracionEquipo()
         {
             Assert.Equal("06 02 43 46 31 00 01 00 03 36", Clic("button1", "txtRespEquipo"));
+            Assert.True(pad.SinRespuesta(() => Clic("button1", "txtRespEquipo")));
+            Falla("button1", "txtConfEquipo", "02 4");
         }
 
         [Fact]
         public void LecturaDeBandaOChip()
         {
             Assert.Equal(Tarjeta, Clic("btnChip", "txtRespuesta2"));
+            Assert.True(pad.SinRespuesta(() => Clic("btnChip", "txtRespuesta2")));
+            Falla("btnChip", "txtchip", "02 4");
         }
 
         // The reply as text: a TextBox ends it at the first NUL, the length field's 00.
@@ -72,24 +86,32 @@ namespace Ingenico.Tests
         public void EnviarRespuesta()
         {
             Assert.Equal("\u0006\u0002RMV", Clic("btnTransaccion", "txtRespuesta3"));
+            Assert.True(pad.SinRespuesta(() => Clic("btnTransaccion", "txtRespuesta3")));
+            Falla("btnTransaccion", "txtTransaccion", "02 4");
         }
 
         [Fact]
         public void EnviarMsgsTransaccion()
         {
             Assert.Equal("06 02 49 43 31 00 01 00 03 39", Clic("button2", "txtRespmsgstras"));
+            Assert.True(pad.SinRespuesta(() => Clic("button2", "txtRespmsgstras")));
+            Falla("button2", "txtmsgstrans", "02 4");
         }
 
         [Fact]
         public void SolicitarTlvTarjeta()
         {
             Assert.Equal("06 02 47 45 54 00 01 00 03 54", Clic("btntlv", "txtresptlv"));
+            Assert.True(pad.SinRespuesta(() => Clic("btntlv", "txtresptlv")));
+            Falla("btntlv", "txttlv", "02 4");
         }
 
         [Fact]
         public void EnviarMensajeDisplay()
         {
             Assert.Equal("06 02 44 53 50 00 01 00 03 45", Clic("btnDSP", "txtrespDSP"));
+            Assert.True(pad.SinRespuesta(() => Clic("btnDSP", "txtrespDSP")));
+            Falla("btnDSP", "txtDSP", "02 4");
         }
 
         [Fact]
@@ -124,6 +146,7 @@ namespace Ingenico.Tests
         {
             Clic("btnDLLRemover", "txtDLLRespuesta");
             Assert.Equal("RMV 20 20 20 20 52 65 6D 6F 76 65 72 20 20 20 20 20 20 20 20 20 54 61 72 6A 65 74 61 20", pad.Recibido("RMV"));
+            Assert.True(pad.SinRespuesta(() => Clic("btnDLLRemover", "txtDLLRespuesta")));
         }
 
         [Fact]
@@ -131,12 +154,15 @@ namespace Ingenico.Tests
         {
             Clic("btnDLLmensaje", "txtDLLRespuesta");
             Assert.Equal("DSP 50 20 50 75 6E 74 6F 20 64 65 20 56 65 6E 74 61 20 20 20 20 20 20 50 52 4F 53 41 20 20 20 20 20", pad.Recibido("DSP"));
+            Assert.True(pad.SinRespuesta(() => Clic("btnDLLmensaje", "txtDLLRespuesta")));
         }
 
         [Fact]
         public void LecturaDeBanda()
         {
             Assert.Equal(Cabecera + "<lecturaBanda>" + Tarjeta + "</lecturaBanda><LecturaChip></LecturaChip></Ingenico3070>", Clic("btnDLLBanda", "txtDLLRespuesta"));
+            Assert.True(pad.SinRespuesta(() => Clic("btnDLLBanda", "txtDLLRespuesta")));
+            Falla("btnDLLBanda", "txtDLLmonto", "10");
         }
 
         [Fact]
@@ -145,6 +171,8 @@ namespace Ingenico.Tests
             Caja("txtDLLmonto").Text = "1234.56";
             Assert.Equal(Cabecera + "<lecturaBanda></lecturaBanda><LecturaChip>" + Tarjeta + "</LecturaChip></Ingenico3070>", Clic("button3", "txtDLLRespuesta"));
             Assert.Contains(" 03 57 00 00 00 12 34 56 00 ", pad.Recibido("IC0"));
+            Assert.True(pad.SinRespuesta(() => Clic("button3", "txtDLLRespuesta")));
+            Falla("button3", "txtDLLmonto", "10");
         }
     }
 }

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Threading;
 
 namespace Ingenico.Tests
@@ -48,6 +50,40 @@ namespace Ingenico.Tests
                 Thread.Sleep(50);
             }
             return null;
+        }
+
+        [DllImport("libc")]
+        private static extern long readlink(string path, byte[] destino, long tamaño);
+
+        private static string Destino(string enlace)
+        {
+            byte[] destino = new byte[256];
+            long n = readlink(enlace, destino, destino.Length);
+            return n < 0 ? null : Encoding.ASCII.GetString(destino, 0, (int)n);
+        }
+
+        // Whether this process still holds the stand-in's port open.
+        public bool Abierto()
+        {
+            string esclavo = Destino(Puerto);
+            return Directory.GetFiles("/proc/self/fd").Any(fd => Destino(fd) == esclavo);
+        }
+
+        [DllImport("libc")]
+        private static extern int kill(int pid, int señal);
+
+        // Runs a click while the stand-in is stopped (SIGSTOP 19, SIGCONT 18), as a PIN pad that does not
+        // answer, and says whether the click came back before the stand-in goes on again, 20 s later.
+        public bool SinRespuesta(Action clic)
+        {
+            kill(proceso.Id, 19);
+            Stopwatch reloj = Stopwatch.StartNew();
+            using (new Timer(_ => kill(proceso.Id, 18), null, 20000, -1))
+                clic();
+            kill(proceso.Id, 18);
+            // time for the stand-in to answer the frame and drop the reply that the closed port left
+            Thread.Sleep(500);
+            return reloj.ElapsedMilliseconds < 20000;
         }
 
         public void Dispose()

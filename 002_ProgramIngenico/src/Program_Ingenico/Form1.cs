@@ -18,51 +18,59 @@ namespace Ingenico
         {
             SerialPort port = new SerialPort(txtPort.Text, 19200, Parity.None, 8, StopBits.One);
             port.Open();
-            
-            byte[] data = null;
-            string txt = txtConfiguracion.Text;
-            data = HexToByte(txt);
-
-            port.Write(data, 0, data.Length);
-
-            Thread.Sleep(5000);
-            int bytes = 0;
-            while (bytes == 0)
+            try
             {
+            
+                byte[] data = null;
+                string txt = txtConfiguracion.Text;
+                data = HexToByte(txt);
+
+                port.Write(data, 0, data.Length);
+
+                Thread.Sleep(5000);
+                int bytes = 0;
+                DateTime limite = DateTime.Now.AddSeconds(5);
+                while (bytes == 0 && DateTime.Now < limite)
+                {
                 
-                bytes = port.BytesToRead;
-            }
-            byte[] inData = new byte[bytes];
+                    bytes = port.BytesToRead;
+                }
+                byte[] inData = new byte[bytes];
 
-            port.Read(inData, 0, bytes);
+                if (bytes > 0)
+                    port.Read(inData, 0, bytes);
 
             
-            StringBuilder sb = new StringBuilder(inData.Length);
-            string hex = "0123456789abcdef";
-            for (int i = 0; i <= inData.Length - 1; i++)
-            {
-                int num = inData[i];
-                sb.Append(hex.Substring(num >> 4, 1));
-                sb.Append(hex.Substring(num & 0xF, 1));
-            }
-            string Cadena = "";
-            int p = 0;
-            for (int i = 0; i <= sb.Length - 1; i++)
-            {
-                if(p == 2)
+                StringBuilder sb = new StringBuilder(inData.Length);
+                string hex = "0123456789abcdef";
+                for (int i = 0; i <= inData.Length - 1; i++)
                 {
-                    Cadena = Cadena + " " + sb[i].ToString();
-                    p = 1;
+                    int num = inData[i];
+                    sb.Append(hex.Substring(num >> 4, 1));
+                    sb.Append(hex.Substring(num & 0xF, 1));
                 }
-                else
+                string Cadena = "";
+                int p = 0;
+                for (int i = 0; i <= sb.Length - 1; i++)
                 {
-                    Cadena = Cadena + sb[i].ToString();
-                    p = p + 1;
-                }   
+                    if(p == 2)
+                    {
+                        Cadena = Cadena + " " + sb[i].ToString();
+                        p = 1;
+                    }
+                    else
+                    {
+                        Cadena = Cadena + sb[i].ToString();
+                        p = p + 1;
+                    }   
 
+                }
+                txtRespuesta1.Text = Cadena;
             }
-            txtRespuesta1.Text = Cadena;
-            port.Close();
+            finally
+            {
+                port.Close();
+            }
         }
         private byte[] HexToByte(string msg)
         {
@@ -77,66 +85,79 @@ namespace Ingenico
         {
             SerialPort port = new SerialPort(txtPort.Text, 19200, Parity.None, 8, StopBits.One);
             port.Open();
+            try
+            {
             
-            byte[] data = null;
-            string txt = txtchip.Text;
-            data = HexToByte(txt);
+                byte[] data = null;
+                string txt = txtchip.Text;
+                data = HexToByte(txt);
 
-            port.Write(data, 0, data.Length);
-            Thread.Sleep(1000 * 9);
-            int bytes = port.BytesToRead;
+                port.Write(data, 0, data.Length);
+                Thread.Sleep(1000 * 9);
+                int bytes = port.BytesToRead;
 
-            byte[] inData = new byte[bytes];
+                byte[] inData = new byte[bytes];
 
-            port.Read(inData, 0, bytes);
+                if (bytes > 0)
+                    port.Read(inData, 0, bytes);
 
-            StringBuilder sb = new StringBuilder(inData.Length );
-            string hex = "0123456789abcdef";
-            for (int i = 0; i <= inData.Length - 1; i++)
-            {
-                int num = inData[i];
-                sb.Append(hex.Substring(num >> 4, 1));
-                sb.Append(hex.Substring(num & 0xF, 1));
-            }
-            string Cadena = "";
-            int p = 0;
-            for (int i = 0; i <= sb.Length - 1; i++)
-            {
-                if (p == 2)
+                StringBuilder sb = new StringBuilder(inData.Length );
+                string hex = "0123456789abcdef";
+                for (int i = 0; i <= inData.Length - 1; i++)
                 {
-                    Cadena = Cadena + " " + sb[i].ToString();
-                    p = 1;
+                    int num = inData[i];
+                    sb.Append(hex.Substring(num >> 4, 1));
+                    sb.Append(hex.Substring(num & 0xF, 1));
                 }
-                else
+                string Cadena = "";
+                int p = 0;
+                for (int i = 0; i <= sb.Length - 1; i++)
                 {
-                    Cadena = Cadena + sb[i].ToString();
-                    p = p + 1;
+                    if (p == 2)
+                    {
+                        Cadena = Cadena + " " + sb[i].ToString();
+                        p = 1;
+                    }
+                    else
+                    {
+                        Cadena = Cadena + sb[i].ToString();
+                        p = p + 1;
+                    }
+
                 }
 
+                txtRespuesta2.Text = Cadena;
             }
-
-            txtRespuesta2.Text = Cadena;
-            port.Close();
+            finally
+            {
+                port.Close();
+            }
         }
 
         private void btnTransaccion_Click(object sender, EventArgs e)
         {
             SerialPort port = new SerialPort(txtPort.Text, 19200, Parity.None, 8, StopBits.One);
             port.Open();
+            try
+            {
 
-            byte[] data = null;
-            string txt = txtTransaccion.Text;
-            data = HexToByte(txt);
+                byte[] data = null;
+                string txt = txtTransaccion.Text;
+                data = HexToByte(txt);
 
-            port.Write(data, 0, data.Length);
+                port.Write(data, 0, data.Length);
 
             
 
-            Thread.Sleep(1000);
-            string DatosLeidos = port.ReadExisting();
+                Thread.Sleep(1000);
+                string DatosLeidos = port.BytesToRead > 0 ? port.ReadExisting() : "";
             
-            txtRespuesta3.Text = DatosLeidos;
-            port.Close();
+                txtRespuesta3.Text = DatosLeidos;
+            }
+            finally
+            {
+                port.Close();
+            }
         }
         private string ByteArrayToHexString(byte[] data)
         {
@@ -150,181 +171,209 @@ namespace Ingenico
         {
             SerialPort port = new SerialPort(txtPort.Text, 19200, Parity.None, 8, StopBits.One);
             port.Open();
-
-            byte[] data = null;
-            string txt = txtConfEquipo.Text;
-            data = HexToByte(txt);
-
-            port.Write(data, 0, data.Length);
-
-            Thread.Sleep(1000);
-            int bytes = port.BytesToRead;
-
-            byte[] inData = new byte[bytes];
-
-            port.Read(inData, 0, bytes);
-
-            StringBuilder sb = new StringBuilder(inData.Length);
-            string hex = "0123456789abcdef";
-            for (int i = 0; i <= inData.Length - 1; i++)
+            try
             {
-                int num = inData[i];
-                sb.Append(hex.Substring(num >> 4, 1));
-                sb.Append(hex.Substring(num & 0xF, 1));
-            }
-            string Cadena = "";
-            int p = 0;
-            for (int i = 0; i <= sb.Length - 1; i++)
-            {
-                if (p == 2)
-                {
-                    Cadena = Cadena + " " + sb[i].ToString();
-                    p = 1;
-                }
-                else
-                {
-                    Cadena = Cadena + sb[i].ToString();
-                    p = p + 1;
-                }
 
+                byte[] data = null;
+                string txt = txtConfEquipo.Text;
+                data = HexToByte(txt);
+
+                port.Write(data, 0, data.Length);
+
+                Thread.Sleep(1000);
+                int bytes = port.BytesToRead;
+
+                byte[] inData = new byte[bytes];
+
+                if (bytes > 0)
+                    port.Read(inData, 0, bytes);
+
+                StringBuilder sb = new StringBuilder(inData.Length);
+                string hex = "0123456789abcdef";
+                for (int i = 0; i <= inData.Length - 1; i++)
+                {
+                    int num = inData[i];
+                    sb.Append(hex.Substring(num >> 4, 1));
+                    sb.Append(hex.Substring(num & 0xF, 1));
+                }
+                string Cadena = "";
+                int p = 0;
+                for (int i = 0; i <= sb.Length - 1; i++)
+                {
+                    if (p == 2)
+                    {
+                        Cadena = Cadena + " " + sb[i].ToString();
+                        p = 1;
+                    }
+                    else
+                    {
+                        Cadena = Cadena + sb[i].ToString();
+                        p = p + 1;
+                    }
+
+                }
+                txtRespEquipo.Text = Cadena;
             }
-            txtRespEquipo.Text = Cadena;
-            port.Close();
+            finally
+            {
+                port.Close();
+            }
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
             SerialPort port = new SerialPort(txtPort.Text, 19200, Parity.None, 8, StopBits.One);
             port.Open();
-
-            byte[] data = null;
-            string txt = txtmsgstrans.Text;
-            data = HexToByte(txt);
-
-            port.Write(data, 0, data.Length);
-
-            Thread.Sleep(1000);
-            int bytes = port.BytesToRead;
-
-            byte[] inData = new byte[bytes];
-
-            port.Read(inData, 0, bytes);
-
-            StringBuilder sb = new StringBuilder(inData.Length);
-            string hex = "0123456789abcdef";
-            for (int i = 0; i <= inData.Length - 1; i++)
+            try
             {
-                int num = inData[i];
-                sb.Append(hex.Substring(num >> 4, 1));
-                sb.Append(hex.Substring(num & 0xF, 1));
+
+                byte[] data = null;
+                string txt = txtmsgstrans.Text;
+                data = HexToByte(txt);
+
+                port.Write(data, 0, data.Length);
+
+                Thread.Sleep(1000);
+                int bytes = port.BytesToRead;
+
+                byte[] inData = new byte[bytes];
+
+                if (bytes > 0)
+                    port.Read(inData, 0, bytes);
+
+                StringBuilder sb = new StringBuilder(inData.Length);
+                string hex = "0123456789abcdef";
+                for (int i = 0; i <= inData.Length - 1; i++)
+                {
+                    int num = inData[i];
+                    sb.Append(hex.Substring(num >> 4, 1));
+                    sb.Append(hex.Substring(num & 0xF, 1));
+                }
+                string Cadena = "";
+                int p = 0;
+                for (int i = 0; i <= sb.Length - 1; i++)
+                {
+                    if (p == 2)
+                    {
+                        Cadena = Cadena + " " + sb[i].ToString();
+                        p = 1;
+                    }
+                    else
+                    {
+                        Cadena = Cadena + sb[i].ToString();
+                        p = p + 1;
+                    }
+                }
+                txtRespmsgstras.Text = Cadena;
             }
-            string Cadena = "";
-            int p = 0;
-            for (int i = 0; i <= sb.Length - 1; i++)
+            finally
             {
-                if (p == 2)
-                {
-                    Cadena = Cadena + " " + sb[i].ToString();
-                    p = 1;
-                }
-                else
-                {
-                    Cadena = Cadena + sb[i].ToString();
-                    p = p + 1;
-                }
+                port.Close();
             }
-            txtRespmsgstras.Text = Cadena;
-            port.Close();
         }
 
         private void btntlv_Click(object sender, EventArgs e)
         {
             SerialPort port = new SerialPort(txtPort.Text, 19200, Parity.None, 8, StopBits.One);
             port.Open();
+            try
+            {
 
-            byte[] data = null;
-            string txt = txttlv.Text;
-            data = HexToByte(txt);
+                byte[] data = null;
+                string txt = txttlv.Text;
+                data = HexToByte(txt);
 
-            port.Write(data, 0, data.Length);
+                port.Write(data, 0, data.Length);
 
-            Thread.Sleep(1000);
-            int bytes = port.BytesToRead;
+                Thread.Sleep(1000);
+                int bytes = port.BytesToRead;
             
-            byte[] inData = new byte[bytes];
+                byte[] inData = new byte[bytes];
 
-            port.Read(inData, 0, bytes);
+                if (bytes > 0)
+                    port.Read(inData, 0, bytes);
 
-            StringBuilder sb = new StringBuilder(inData.Length);
-            string hex = "0123456789abcdef";
-            for (int i = 0; i <= inData.Length - 1; i++)
-            {
-                int num = inData[i];
-                sb.Append(hex.Substring(num >> 4, 1));
-                sb.Append(hex.Substring(num & 0xF, 1));
-            }
-            string Cadena = "";
-            int p = 0;
-            for (int i = 0; i <= sb.Length - 1; i++)
-            {
-                if (p == 2)
+                StringBuilder sb = new StringBuilder(inData.Length);
+                string hex = "0123456789abcdef";
+                for (int i = 0; i <= inData.Length - 1; i++)
                 {
-                    Cadena = Cadena + " " + sb[i].ToString();
-                    p = 1;
+                    int num = inData[i];
+                    sb.Append(hex.Substring(num >> 4, 1));
+                    sb.Append(hex.Substring(num & 0xF, 1));
                 }
-                else
+                string Cadena = "";
+                int p = 0;
+                for (int i = 0; i <= sb.Length - 1; i++)
                 {
-                    Cadena = Cadena + sb[i].ToString();
-                    p = p + 1;
+                    if (p == 2)
+                    {
+                        Cadena = Cadena + " " + sb[i].ToString();
+                        p = 1;
+                    }
+                    else
+                    {
+                        Cadena = Cadena + sb[i].ToString();
+                        p = p + 1;
+                    }
                 }
+                txtresptlv.Text = Cadena;
             }
-            txtresptlv.Text = Cadena;
-            port.Close();
+            finally
+            {
+                port.Close();
+            }
         }
 
         private void btnDSP_Click(object sender, EventArgs e)
         {
             SerialPort port = new SerialPort(txtPort.Text, 19200, Parity.None, 8, StopBits.One);
             port.Open();
-
-            byte[] data = null;
-            string txt = txtDSP.Text;
-            data = HexToByte(txt);
-
-            port.Write(data, 0, data.Length);
-
-            Thread.Sleep(1000);
-            int bytes = port.BytesToRead;
-
-            byte[] inData = new byte[bytes];
-
-            port.Read(inData, 0, bytes);
-
-            StringBuilder sb = new StringBuilder(inData.Length);
-            string hex = "0123456789abcdef";
-            for (int i = 0; i <= inData.Length - 1; i++)
+            try
             {
-                int num = inData[i];
-                sb.Append(hex.Substring(num >> 4, 1));
-                sb.Append(hex.Substring(num & 0xF, 1));
+
+                byte[] data = null;
+                string txt = txtDSP.Text;
+                data = HexToByte(txt);
+
+                port.Write(data, 0, data.Length);
+
+                Thread.Sleep(1000);
+                int bytes = port.BytesToRead;
+
+                byte[] inData = new byte[bytes];
+
+                if (bytes > 0)
+                    port.Read(inData, 0, bytes);
+
+                StringBuilder sb = new StringBuilder(inData.Length);
+                string hex = "0123456789abcdef";
+                for (int i = 0; i <= inData.Length - 1; i++)
+                {
+                    int num = inData[i];
+                    sb.Append(hex.Substring(num >> 4, 1));
+                    sb.Append(hex.Substring(num & 0xF, 1));
+                }
+                string Cadena = "";
+                int p = 0;
+                for (int i = 0; i <= sb.Length - 1; i++)
+                {
+                    if (p == 2)
+                    {
+                        Cadena = Cadena + " " + sb[i].ToString();
+                        p = 1;
+                    }
+                    else
+                    {
+                        Cadena = Cadena + sb[i].ToString();
+                        p = p + 1;
+                    }
+                }
+                txtrespDSP.Text = Cadena;
             }
-            string Cadena = "";
-            int p = 0;
-            for (int i = 0; i <= sb.Length - 1; i++)
+            finally
             {
-                if (p == 2)
-                {
-                    Cadena = Cadena + " " + sb[i].ToString();
-                    p = 1;
-                }
-                else
-                {
-                    Cadena = Cadena + sb[i].ToString();
-                    p = p + 1;
-                }
+                port.Close();
             }
-            txtrespDSP.Text = Cadena;
-            port.Close();
         }
         private string GetStringFromHex(string s)
         {
