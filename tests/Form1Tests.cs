@@ -68,9 +68,9 @@ namespace Ingenico.Tests
         [Fact]
         public void EnviarConfiguracionEquipo()
         {
-            Assert.Equal("06 02 43 46 31 00 01 00 03 36", Clic("button1", "txtRespEquipo"));
-            Assert.True(pad.SinRespuesta(() => Clic("button1", "txtRespEquipo")));
-            Falla("button1", "txtConfEquipo", "02 4");
+            Assert.Equal("06 02 43 46 31 00 01 00 03 36", Clic("btnConfEquipo", "txtRespEquipo"));
+            Assert.True(pad.SinRespuesta(() => Clic("btnConfEquipo", "txtRespEquipo")));
+            Falla("btnConfEquipo", "txtConfEquipo", "02 4");
         }
 
         [Fact]
@@ -93,9 +93,9 @@ namespace Ingenico.Tests
         [Fact]
         public void EnviarMsgsTransaccion()
         {
-            Assert.Equal("06 02 49 43 31 00 01 00 03 39", Clic("button2", "txtRespmsgstras"));
-            Assert.True(pad.SinRespuesta(() => Clic("button2", "txtRespmsgstras")));
-            Falla("button2", "txtmsgstrans", "02 4");
+            Assert.Equal("06 02 49 43 31 00 01 00 03 39", Clic("btnmsgstrans", "txtRespmsgstras"));
+            Assert.True(pad.SinRespuesta(() => Clic("btnmsgstrans", "txtRespmsgstras")));
+            Falla("btnmsgstrans", "txtmsgstrans", "02 4");
         }
 
         [Fact]
@@ -169,10 +169,10 @@ namespace Ingenico.Tests
         public void LecturaDeChipEnviaElMonto()
         {
             Caja("txtDLLmonto").Text = "1234.56";
-            Assert.Equal(Cabecera + "<lecturaBanda></lecturaBanda><LecturaChip>" + Tarjeta + "</LecturaChip></Ingenico3070>", Clic("button3", "txtDLLRespuesta"));
+            Assert.Equal(Cabecera + "<lecturaBanda></lecturaBanda><LecturaChip>" + Tarjeta + "</LecturaChip></Ingenico3070>", Clic("btnDLLChip", "txtDLLRespuesta"));
             Assert.Contains(" 03 57 00 00 00 12 34 56 00 ", pad.Recibido("IC0"));
-            Assert.True(pad.SinRespuesta(() => Clic("button3", "txtDLLRespuesta")));
-            Falla("button3", "txtDLLmonto", "10");
+            Assert.True(pad.SinRespuesta(() => Clic("btnDLLChip", "txtDLLRespuesta")));
+            Falla("btnDLLChip", "txtDLLmonto", "10");
         }
     }
 }

@@ -26,7 +26,7 @@ namespace Ingenico
             this.btnConfiguración = new System.Windows.Forms.Button();
             this.panel1 = new System.Windows.Forms.Panel();
             this.txtRespEquipo = new System.Windows.Forms.TextBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnConfEquipo = new System.Windows.Forms.Button();
             this.txtConfEquipo = new System.Windows.Forms.TextBox();
             this.label6 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
@@ -40,7 +40,7 @@ namespace Ingenico
             this.txtRespuesta3 = new System.Windows.Forms.TextBox();
             this.panel2 = new System.Windows.Forms.Panel();
             this.txtmsgstrans = new System.Windows.Forms.TextBox();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnmsgstrans = new System.Windows.Forms.Button();
             this.txtRespmsgstras = new System.Windows.Forms.TextBox();
             this.panel3 = new System.Windows.Forms.Panel();
             this.panel4 = new System.Windows.Forms.Panel();
@@ -68,7 +68,7 @@ namespace Ingenico
             this.btnDLLmensaje = new System.Windows.Forms.Button();
             this.btnDLLBanda = new System.Windows.Forms.Button();
             this.txtDLLRespuesta = new System.Windows.Forms.TextBox();
-            this.button3 = new System.Windows.Forms.Button();
+            this.btnDLLChip = new System.Windows.Forms.Button();
             this.btnDLLCalcularMonto = new System.Windows.Forms.Button();
             this.panel1.SuspendLayout();
             this.panel2.SuspendLayout();
@@ -160,7 +160,7 @@ namespace Ingenico
             // 
             this.panel1.BackColor = System.Drawing.SystemColors.ActiveBorder;
             this.panel1.Controls.Add(this.txtRespEquipo);
-            this.panel1.Controls.Add(this.button1);
+            this.panel1.Controls.Add(this.btnConfEquipo);
             this.panel1.Controls.Add(this.txtConfEquipo);
             this.panel1.Controls.Add(this.label6);
             this.panel1.Controls.Add(this.label5);
@@ -186,15 +186,15 @@ namespace Ingenico
             this.txtRespEquipo.Size = new System.Drawing.Size(145, 28);
             this.txtRespEquipo.TabIndex = 14;
             // 
-            // button1
+            // btnConfEquipo
             // 
-            this.button1.Location = new System.Drawing.Point(0, 346);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(150, 23);
-            this.button1.TabIndex = 13;
-            this.button1.Text = "Enviar Configuración equipo";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnConfEquipo.Location = new System.Drawing.Point(0, 346);
+            this.btnConfEquipo.Name = "btnConfEquipo";
+            this.btnConfEquipo.Size = new System.Drawing.Size(150, 23);
+            this.btnConfEquipo.TabIndex = 13;
+            this.btnConfEquipo.Text = "Enviar Configuración equipo";
+            this.btnConfEquipo.UseVisualStyleBackColor = true;
+            this.btnConfEquipo.Click += new System.EventHandler(this.btnConfEquipo_Click);
             // 
             // txtConfEquipo
             // 
@@ -315,15 +315,15 @@ namespace Ingenico
             this.txtmsgstrans.TabIndex = 16;
             this.txtmsgstrans.Text = "02 49 43 31 00 3B 00 30 30 34 38 34 34 31 30 20 07 10 30 00 44 48 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 09 9F 26 9F 27 95 9F 36 9F 41 03 EF";
             // 
-            // button2
+            // btnmsgstrans
             // 
-            this.button2.Location = new System.Drawing.Point(119, 64);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(192, 23);
-            this.button2.TabIndex = 17;
-            this.button2.Text = "Enviar msgs transaccion";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnmsgstrans.Location = new System.Drawing.Point(119, 64);
+            this.btnmsgstrans.Name = "btnmsgstrans";
+            this.btnmsgstrans.Size = new System.Drawing.Size(192, 23);
+            this.btnmsgstrans.TabIndex = 17;
+            this.btnmsgstrans.Text = "Enviar msgs transaccion";
+            this.btnmsgstrans.UseVisualStyleBackColor = true;
+            this.btnmsgstrans.Click += new System.EventHandler(this.btnmsgstrans_Click);
             // 
             // txtRespmsgstras
             // 
@@ -337,7 +337,7 @@ namespace Ingenico
             // 
             this.panel3.BackColor = System.Drawing.SystemColors.ControlDarkDark;
             this.panel3.Controls.Add(this.txtmsgstrans);
-            this.panel3.Controls.Add(this.button2);
+            this.panel3.Controls.Add(this.btnmsgstrans);
             this.panel3.Controls.Add(this.txtRespmsgstras);
             this.panel3.Location = new System.Drawing.Point(781, 358);
             this.panel3.Name = "panel3";
@@ -534,7 +534,7 @@ namespace Ingenico
             this.groupBox1.Controls.Add(this.btnDLLmensaje);
             this.groupBox1.Controls.Add(this.btnDLLBanda);
             this.groupBox1.Controls.Add(this.txtDLLRespuesta);
-            this.groupBox1.Controls.Add(this.button3);
+            this.groupBox1.Controls.Add(this.btnDLLChip);
             this.groupBox1.Controls.Add(this.btnDLLCalcularMonto);
             this.groupBox1.Controls.Add(this.label7);
             this.groupBox1.Controls.Add(this.txtDLLmonto);
@@ -576,7 +576,7 @@ namespace Ingenico
             this.btnDLLBanda.TabIndex = 32;
             this.btnDLLBanda.Text = "Lectura de Banda";
             this.btnDLLBanda.UseVisualStyleBackColor = true;
-            this.btnDLLBanda.Click += new System.EventHandler(this.btnDLLBanda_Click_1);
+            this.btnDLLBanda.Click += new System.EventHandler(this.btnDLLBanda_Click);
             // 
             // txtDLLRespuesta
             // 
@@ -586,15 +586,15 @@ namespace Ingenico
             this.txtDLLRespuesta.Size = new System.Drawing.Size(330, 124);
             this.txtDLLRespuesta.TabIndex = 31;
             // 
-            // button3
+            // btnDLLChip
             // 
-            this.button3.Location = new System.Drawing.Point(131, 124);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(110, 23);
-            this.button3.TabIndex = 31;
-            this.button3.Text = "Lectura de CHIP";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.btnDLLChip.Location = new System.Drawing.Point(131, 124);
+            this.btnDLLChip.Name = "btnDLLChip";
+            this.btnDLLChip.Size = new System.Drawing.Size(110, 23);
+            this.btnDLLChip.TabIndex = 31;
+            this.btnDLLChip.Text = "Lectura de CHIP";
+            this.btnDLLChip.UseVisualStyleBackColor = true;
+            this.btnDLLChip.Click += new System.EventHandler(this.btnDLLChip_Click);
             // 
             // btnDLLCalcularMonto
             // 
@@ -604,7 +604,7 @@ namespace Ingenico
             this.btnDLLCalcularMonto.TabIndex = 30;
             this.btnDLLCalcularMonto.Text = "Calcular Monto";
             this.btnDLLCalcularMonto.UseVisualStyleBackColor = true;
-            this.btnDLLCalcularMonto.Click += new System.EventHandler(this.btnDLLBanda_Click);
+            this.btnDLLCalcularMonto.Click += new System.EventHandler(this.btnDLLCalcularMonto_Click);
             // 
             // Form1
             // 
@@ -669,9 +669,9 @@ namespace Ingenico
         private System.Windows.Forms.TextBox txtConfEquipo;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.TextBox txtRespEquipo;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnConfEquipo;
         private System.Windows.Forms.TextBox txtmsgstrans;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btnmsgstrans;
         private System.Windows.Forms.TextBox txtRespmsgstras;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Panel panel4;
@@ -695,7 +695,7 @@ namespace Ingenico
         private System.Windows.Forms.TextBox txtDLLmonto;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.Button btnDLLChip;
         private System.Windows.Forms.Button btnDLLCalcularMonto;
         private System.Windows.Forms.TextBox txtDLLRespuesta;
         private System.Windows.Forms.Button btnDLLBanda;

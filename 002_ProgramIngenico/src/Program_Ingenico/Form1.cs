@@ -167,7 +167,7 @@ namespace Ingenico
             return sb.ToString().ToUpper();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnConfEquipo_Click(object sender, EventArgs e)
         {
             SerialPort port = new SerialPort(txtPort.Text, 19200, Parity.None, 8, StopBits.One);
             port.Open();
@@ -220,7 +220,7 @@ namespace Ingenico
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnmsgstrans_Click(object sender, EventArgs e)
         {
             SerialPort port = new SerialPort(txtPort.Text, 19200, Parity.None, 8, StopBits.One);
             port.Open();
@@ -427,7 +427,7 @@ namespace Ingenico
             
         }
 
-        private void btnDLLBanda_Click(object sender, EventArgs e)
+        private void btnDLLCalcularMonto_Click(object sender, EventArgs e)
         {
             string Encabezado = "02 ";
             string ID_TRAMA_STAS = "49 43 30 00 7E 20 20 54 49 45 4E 44 41 20 44 45 4D 4F 20 20 20 44 65 73 6C 69 7A 61 72 20 54 61 72 6A 65 74 61 20 07 10 30 00 03 57 ";
@@ -491,14 +491,14 @@ namespace Ingenico
 
         }
 
-        private void btnDLLBanda_Click_1(object sender, EventArgs e)
+        private void btnDLLBanda_Click(object sender, EventArgs e)
         {
             I3070 ingenico = new I3070();
             string respuesta = ingenico.LeerTarjetaBanda(txtDLLpuerto.Text, txtDLLmonto.Text);
             txtDLLRespuesta.Text = respuesta;
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void btnDLLChip_Click(object sender, EventArgs e)
         {
             I3070 ingenico = new I3070();
             string respuesta = ingenico.LeerTarjetaChip(txtDLLpuerto.Text, txtDLLmonto.Text);
