@@ -401,7 +401,7 @@ namespace Ingenico
                 xorVal = xorVal ^ Convert.ToByte(c);
             }
 
-            return xorVal.ToString("X2"); ;
+            return xorVal.ToString("X2");
         }
 
         private void btnLRC_Click(object sender, EventArgs e)
@@ -487,7 +487,7 @@ namespace Ingenico
 
 
 
-            return (SepararCadena(sb));
+            return SepararCadena(sb);
 
         }
 

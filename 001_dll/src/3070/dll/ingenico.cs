@@ -50,8 +50,7 @@ namespace Ingenico3070
 
 				comPort.Write(dataArray, 0, dataArray.Length);
 				Thread.Sleep(1000 * 9);
-				int iTam = 0;
-				iTam = comPort.BytesToRead;
+				int iTam = comPort.BytesToRead;
 				byte[] datos = new byte[iTam];
 
 
@@ -105,8 +104,7 @@ namespace Ingenico3070
 
                 comPort.Write(dataArray, 0, dataArray.Length);
                 Thread.Sleep(1000 * 9);
-                int iTam = 0;
-                iTam = comPort.BytesToRead;
+                int iTam = comPort.BytesToRead;
                 byte[] datos = new byte[iTam];
 
 
@@ -153,15 +151,13 @@ namespace Ingenico3070
 
                 comPort.Write(dataArray, 0, dataArray.Length);
                 Thread.Sleep(1000 * 1);
-                int iTam = 0;
-                iTam = comPort.BytesToRead;
+                int iTam = comPort.BytesToRead;
                 byte[] datos = new byte[iTam];
 
 
                 if (iTam > 0)
                     comPort.Read(datos, 0, iTam);
-                StringBuilder sb;
-                sb = new StringBuilder(datos.Length);
+                StringBuilder sb = new StringBuilder(datos.Length);
                 string hexAlphabet = "0123456789abcdef";
                 for (int i = 0; i <= datos.Length - 1; i++)
                 {
@@ -192,15 +188,13 @@ namespace Ingenico3070
 
                 comPort.Write(dataArray, 0, dataArray.Length);
                 Thread.Sleep(1000 * 1);
-                int iTam = 0;
-                iTam = comPort.BytesToRead;
+                int iTam = comPort.BytesToRead;
                 byte[] datos = new byte[iTam];
 
 
                 if (iTam > 0)
                     comPort.Read(datos, 0, iTam);
-                StringBuilder sb;
-                sb = new StringBuilder(datos.Length);
+                StringBuilder sb = new StringBuilder(datos.Length);
                 string hexAlphabet = "0123456789abcdef";
                 for (int i = 0; i <= datos.Length - 1; i++)
                 {
@@ -227,7 +221,7 @@ namespace Ingenico3070
 			for (int i = 0; i < msg.Length; i += 2)
 				//convert each set of 2 characters to a byte
 				//and add to the array
-				comBuffer[i / 2] = (byte)Convert.ToByte(msg.Substring(i, 2), 16);
+				comBuffer[i / 2] = Convert.ToByte(msg.Substring(i, 2), 16);
 			//return the array
 			return comBuffer;
 		}
@@ -246,14 +240,12 @@ namespace Ingenico3070
         private string GetChecksum(string s)
         {
             int nCheck = 0;
-            long nCheck2 = 0;
             string sss = GetStringFromHex(s);
             char d;
             for (int i = 0; i < sss.Length; i++)
             {
-                d = (char)sss[i];
-                nCheck = (int)(nCheck ^ (Convert.ToByte(d)));
-                nCheck2 = nCheck2 + Int32.Parse(Convert.ToByte(d).ToString());
+                d = sss[i];
+                nCheck = nCheck ^ Convert.ToByte(d);
             }
 
             return nCheck.ToString("X2");
@@ -263,8 +255,7 @@ namespace Ingenico3070
         {
             string residuo = dato.Substring(dato.Length - 2, 2);
             string dividendo = dato.Substring(0, dato.Length - 3);
-            int tot;
-            tot = 10;
+            int tot = 10;
             tot = tot - (dato.Length - 3);
             string parteNueva = "";
             for (int j = 0; j < tot; j++)
@@ -273,10 +264,7 @@ namespace Ingenico3070
             }
             parteNueva = parteNueva + dividendo + residuo;
 
-            StringBuilder jsb;
-            jsb = new StringBuilder(parteNueva);
-
-            return SepararCadena(jsb);
+            return SepararCadena(new StringBuilder(parteNueva));
         }
 
         private string SepararCadena(StringBuilder sb)
