@@ -39,12 +39,12 @@ namespace Ingenico3070
 
 				byte[] dataArray = null;
 
-				string hexString1 = "02 ";
-                string hexString2 = "49 43 30 00 7E 20 20 54 49 45 4E 44 41 20 44 45 4D 4F 20 20 20 44 65 73 6C 69 7A 61 72 20 54 61 72 6A 65 74 61 20 07 10 30 00 03 57 ";
-                string hexString3 = CalcularMonto(monto);
-                string hexString4 = " 00 00 00 00 00 00 01 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 28 9F 39 5F 34 8A 5F 2A 82 84 95 9A 9C 9F 02 9F 03 9F 09 9F 10 9F 1A 9F 1E 9F 26 9F 27 9F 33 9F 34 9F 35 9F 36 9F 37 9F 41 03 ";
-                string hexString5 = GetChecksum(hexString2 + hexString3 + hexString4);
-                var hexStringFinal = hexString1 + hexString2 + hexString3 + hexString4 + hexString5;
+				string hexEncabezado = "02 ";
+                string hexInicio = "49 43 30 00 7E 20 20 54 49 45 4E 44 41 20 44 45 4D 4F 20 20 20 44 65 73 6C 69 7A 61 72 20 54 61 72 6A 65 74 61 20 07 10 30 00 03 57 ";
+                string hexMonto = CalcularMonto(monto);
+                string hexFin = " 00 00 00 00 00 00 01 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 28 9F 39 5F 34 8A 5F 2A 82 84 95 9A 9C 9F 02 9F 03 9F 09 9F 10 9F 1A 9F 1E 9F 26 9F 27 9F 33 9F 34 9F 35 9F 36 9F 37 9F 41 03 ";
+                string hexLRC = GetChecksum(hexInicio + hexMonto + hexFin);
+                var hexStringFinal = hexEncabezado + hexInicio + hexMonto + hexFin + hexLRC;
 
                 dataArray = HexToByte(hexStringFinal);
 
@@ -93,12 +93,12 @@ namespace Ingenico3070
 
                 byte[] dataArray = null;
 
-                string hexString1 = "02 ";
-                string hexString2 = "49 43 30 00 7E 20 20 54 49 45 4E 44 41 20 44 45 4D 4F 20 20 20 49 6E 73 65 72 74 65 20 20 54 61 72 6A 65 74 61 20 07 10 30 00 03 57 ";
-                string hexString3 = CalcularMonto(monto);
-                string hexString4 = " 00 00 00 00 00 00 01 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 28 9F 39 5F 34 8A 5F 2A 82 84 95 9A 9C 9F 02 9F 03 9F 09 9F 10 9F 1A 9F 1E 9F 26 9F 27 9F 33 9F 34 9F 35 9F 36 9F 37 9F 41 03 ";
-                string hexString5 = GetChecksum(hexString2 + hexString3 + hexString4);
-                var hexStringFinal = hexString1 + hexString2 + hexString3 + hexString4 + hexString5; 
+                string hexEncabezado = "02 ";
+                string hexInicio = "49 43 30 00 7E 20 20 54 49 45 4E 44 41 20 44 45 4D 4F 20 20 20 49 6E 73 65 72 74 65 20 20 54 61 72 6A 65 74 61 20 07 10 30 00 03 57 ";
+                string hexMonto = CalcularMonto(monto);
+                string hexFin = " 00 00 00 00 00 00 01 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 28 9F 39 5F 34 8A 5F 2A 82 84 95 9A 9C 9F 02 9F 03 9F 09 9F 10 9F 1A 9F 1E 9F 26 9F 27 9F 33 9F 34 9F 35 9F 36 9F 37 9F 41 03 ";
+                string hexLRC = GetChecksum(hexInicio + hexMonto + hexFin);
+                var hexStringFinal = hexEncabezado + hexInicio + hexMonto + hexFin + hexLRC; 
 
                 dataArray = HexToByte(hexStringFinal);
 
@@ -240,11 +240,11 @@ namespace Ingenico3070
         private string GetChecksum(string s)
         {
             int nCheck = 0;
-            string sss = GetStringFromHex(s);
+            string asciiString = GetStringFromHex(s);
             char d;
-            for (int i = 0; i < sss.Length; i++)
+            for (int i = 0; i < asciiString.Length; i++)
             {
-                d = sss[i];
+                d = asciiString[i];
                 nCheck = nCheck ^ Convert.ToByte(d);
             }
 
@@ -253,18 +253,18 @@ namespace Ingenico3070
 
         private string CalcularMonto(string dato)
         {
-            string residuo = dato.Substring(dato.Length - 2, 2);
-            string dividendo = dato.Substring(0, dato.Length - 3);
-            int tot = 10;
-            tot = tot - (dato.Length - 3);
-            string parteNueva = "";
-            for (int j = 0; j < tot; j++)
+            string centavos = dato.Substring(dato.Length - 2, 2);
+            string entero = dato.Substring(0, dato.Length - 3);
+            int ceros = 10;
+            ceros = ceros - (dato.Length - 3);
+            string monto = "";
+            for (int j = 0; j < ceros; j++)
             {
-                parteNueva = parteNueva + "0";
+                monto = monto + "0";
             }
-            parteNueva = parteNueva + dividendo + residuo;
+            monto = monto + entero + centavos;
 
-            return SepararCadena(new StringBuilder(parteNueva));
+            return SepararCadena(new StringBuilder(monto));
         }
 
         private string SepararCadena(StringBuilder sb)
